@@ -2,6 +2,11 @@ using UnityEngine;
 
     public partial class CameraControll : MonoBehaviour
 {
+    public float height = 3f, distanceBehind = 6f, Pitch = 15f, locSpeed = 5f, rotSpeed = 5f;
+    static GameObject ObjectTarget;
+    Transform targetTransform;
+    Vector3 NewPosition;
+    Quaternion NewRotation;
 
     void Start()
     {

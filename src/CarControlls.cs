@@ -2,6 +2,8 @@ using UnityEngine;
     using UnityStandardAssets.CrossPlatformInput;
     public partial class CarControlls : MonoBehaviour
 {
+    public float CarSpeed = 20f, MaxSpeed = 50f, RotationSpeed = 2f;
+    Rigidbody rb;
 
     void Awake()
     {
