@@ -1,6 +1,6 @@
 using UnityEngine;
 
-    public partial class CameraControll : MonoBehaviour
+public class CameraControll : MonoBehaviour
 {
     public float height = 3f, distanceBehind = 6f, Pitch = 15f, locSpeed = 5f, rotSpeed = 5f;
     static GameObject ObjectTarget;

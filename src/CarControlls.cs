@@ -1,6 +1,6 @@
 using UnityEngine;
-    using UnityStandardAssets.CrossPlatformInput;
-    public partial class CarControlls : MonoBehaviour
+using UnityStandardAssets.CrossPlatformInput;
+public class CarControlls : MonoBehaviour
 {
     public float CarSpeed = 20f, MaxSpeed = 50f, RotationSpeed = 2f;
     Rigidbody rb;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.Networking;
 
-    public class SetupPlayer : NetworkBehaviour
+public class SetupPlayer : NetworkBehaviour
 {
 
     void Start()
