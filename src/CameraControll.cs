@@ -37,8 +37,7 @@ public class CameraControll : MonoBehaviour
             transform.position = Vector3.Lerp(transform.position, NewPosition, Time.deltaTime * locSpeed);
 
             // Pitch tilts the view about the car's local x axis.
-            Quaternion Rotation = Quaternion.Euler(Pitch, 0, 0);
-            NewRotation = targetTransform.rotation * Rotation;
+            NewRotation = targetTransform.rotation * Quaternion.Euler(Pitch, 0, 0);
             transform.rotation = Quaternion.Lerp(transform.rotation, NewRotation, Time.deltaTime * rotSpeed);
         }
     }
