@@ -13,6 +13,8 @@ public class CarControlls : MonoBehaviour
 
     void FixedUpdate()
     {
+        if (!GetComponent<SetupPlayer>().isLocalPlayer)
+            return;
         float speed = rb.velocity.magnitude;
         // Turning reaches full strength at one fifth of MaxSpeed; e.g. with MaxSpeed 50, full turn
         // rate from speed 10 upward.
